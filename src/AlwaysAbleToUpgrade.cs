@@ -11,7 +11,7 @@ namespace FirePitAlwaysAbleToUpgrade
     public class AlwaysAbleToUpgrade
     {
         [HarmonyTargetMethods]
-        static IEnumerable<MethodBase> ReturnMoveNextMethodFromNestedEnumerator(Harmony m)
+        static IEnumerable<MethodBase> ReturnMoveNextMethodFromNestedEnumerator(Harmony harmony)
         {
             Type nestedEnumerator = AccessTools.TypeByName("DiskCardGame.CardStatBoostSequencer+<StatBoostSequence>d__12");
             // The sequence's body runs in MoveNext, so that is the method patched.
