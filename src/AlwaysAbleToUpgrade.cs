@@ -15,7 +15,7 @@ namespace FirePitAlwaysAbleToUpgrade
         {
             Type nestedEnumerator = AccessTools.TypeByName("DiskCardGame.CardStatBoostSequencer+<StatBoostSequence>d__12");
             // The sequence's body runs in MoveNext, so that is the method patched.
-            return AccessTools.GetDeclaredMethods(nestedEnumerator).Where(q => q.Name.Equals("MoveNext"));
+            return AccessTools.GetDeclaredMethods(nestedEnumerator).Where(method => method.Name.Equals("MoveNext"));
         }
         
         [HarmonyTranspiler]
